@@ -1,0 +1,33 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.InputSystem;
+
+public class RestartScene : MonoBehaviour
+{
+    [SerializeField] private InputAction restartKey;
+    private void OnEnable()
+    {
+        restartKey.Enable();
+        restartKey.performed += RestartButtonIsClicked;
+    }
+
+    private void OnDisable()
+    {
+        restartKey.performed -= RestartButtonIsClicked;
+        restartKey.Disable();
+    }
+
+    /// <summary>
+    /// The key and a UI button share the same restart path.
+    /// </summary>
+    private void RestartButtonIsClicked(InputAction.CallbackContext context)
+    {
+        RestartTheScene();
+    }
+
+    public void RestartTheScene()
+    {
+        // Relies on a scene object named SceneLoader existing.
+        GameObject.Find("SceneLoader").GetComponent<SceneLoader>().ResetScene();
+    }
+}
