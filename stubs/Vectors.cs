@@ -33,11 +33,8 @@ namespace UnityEngine
         public static float Dot(Vector2 a, Vector2 b) => a.x * b.x + a.y * b.y;
 
         // Degrees between the two directions.
-        public static float Angle(Vector2 from, Vector2 to)
-        {
-            float cosine = Math.Clamp(Dot(from, to) / (from.magnitude * to.magnitude), -1f, 1f);
-            return (float)(Math.Acos(cosine) * 180 / Math.PI);
-        }
+        public static float Angle(Vector2 from, Vector2 to) =>
+            (float)(Math.Abs(Math.Atan2((double)from.x * to.y - (double)from.y * to.x, (double)from.x * to.x + (double)from.y * to.y)) * 180 / Math.PI);
 
         public override string ToString() => $"({x:0.##}, {y:0.##})";
     }
