@@ -74,7 +74,7 @@ public class Achievements : MonoBehaviour
         achievementDisplay.SetActive(true);
         text.GetComponent<TextMeshProUGUI>().text = achievementText;
         image.sprite = achievementImage;
-        // Each call starts its own timer; an earlier timer can hide a newer achievement early.
+        StopAllCoroutines(); // The newest achievement gets its full 3 seconds
         StartCoroutine(AchievementsDisplayTimer());
     }
 

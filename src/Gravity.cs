@@ -43,11 +43,9 @@ public class Gravity : MonoBehaviour
 
     public void GravityButtonClicked()
     {
-        // The flag flips even when the change is refused, so a press in the air or after death
-        // leaves isUp out of step with actual gravity.
-        isUp = !isUp; // invert the boolean according to the gravity direction (inverted to 'act' at the end, after the wolf moves in the other way)
         if (timmy.CheckGround() && !timmy.IsDead) // Prevent changing the gravity when in the air
         {
+            isUp = !isUp; // invert the boolean according to the gravity direction (inverted to 'act' at the end, after the wolf moves in the other way)
             if (isUp)
             {
                 Physics2D.gravity = new Vector3(0, 10, 0); // Change the gravity to up
