@@ -136,7 +136,11 @@ namespace UnityEngine
             {
                 Enable(behaviour);
             }
+            // Nothing reaches a scene before its first frame's Start.
+            StartNew();
         }
+
+        private static void StartNew() => Broadcast("Start", b => !b.started && (b.started = true));
 
         // Removes the objects: every OnDisable and OnDestroy runs before any of them counts as destroyed.
         internal static void Remove(List<GameObject> removed)
@@ -217,7 +221,7 @@ namespace UnityEngine
         // WaitForFixedUpdate), Update, coroutines, then destruction.
         public static void Frame(float seconds = 0.02f)
         {
-            Broadcast("Start", b => !b.started && (b.started = true));
+            StartNew();
             unsteppedTime += seconds * Time.timeScale;
             while (unsteppedTime >= Time.fixedDeltaTime)
             {

@@ -139,8 +139,7 @@ public class JobTests : Play
         StartLevel(9);
         Run("wait 0.5");
         Assert.True(Timmy.IsDead);
-        Run("key r", "wait 0.02");
-        Find("Timmy").transform.position = new Vector3(9, 1);
+        StartLevel(9);
         Run("click Campfire", "wait 1");
         Assert.False(Timmy.IsDead);
         Assert.True(Position("Timmy").x > 12);
@@ -194,7 +193,7 @@ public class JobTests : Play
         Run("key t");
         Assert.Equal("Ice", LayerMask.LayerToName(Find("Water").layer));
         Assert.Equal("button_down", Get<Image>("WaterButton").sprite.name);
-        Find("Timmy").transform.position = new Vector3(41, 1);
+        Place("Timmy", 41, 1);
         Run("wait 0.1");
         Assert.False(Timmy.IsDead);
         Assert.Equal(1, Position("Timmy").y, 2);

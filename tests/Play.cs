@@ -27,9 +27,12 @@ public abstract class Play : IDisposable
     protected static T Get<T>(string name) => Find(name).GetComponent<T>();
     protected static Timmy Timmy => Get<Timmy>("Timmy");
 
+    protected static void Place(string name, float x, float y) => Find(name).transform.position = new Vector3(x, y);
+
+    // Starts the level from the menu, or restarts it, with Timmy placed where the test needs him.
     protected static void StartLevel(float timmyX = 0, float timmyY = 1)
     {
-        Run("call MainMenu StartGame", "wait 0.02");
-        Find("Timmy").transform.position = new Vector3(timmyX, timmyY);
+        Run(SceneManager.GetActiveScene().name == "MainMenu" ? "call MainMenu StartGame" : "key r", "wait 0.02");
+        Place("Timmy", timmyX, timmyY);
     }
 }
