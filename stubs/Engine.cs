@@ -45,7 +45,6 @@ namespace UnityEngine
         }
 
         public void SetBool(int id, bool value) => bools[id] = value;
-        public bool GetBool(int id) => bools.TryGetValue(id, out bool value) && value;
 
         // The parameters that are on.
         public override string ToString() => string.Join(" ", bools.Where(b => b.Value).Select(b => names[b.Key]));

@@ -38,10 +38,9 @@ namespace UnityEngine
     public class Collider2D : Component
     {
         public bool isTrigger;
-        public Vector2 offset;
         public Vector2 size = new Vector2(1, 1);
 
-        public virtual Bounds bounds => new Bounds((Vector2)transform.position + offset, size);
+        public virtual Bounds bounds => new Bounds(transform.position, size);
 
         // Distance along the ray to the shape and the normal there; a ray that starts inside misses.
         internal virtual bool Cast(Vector2 origin, Vector2 direction, out float distance, out Vector2 normal)
