@@ -15,7 +15,7 @@ namespace UnityEngine
         private static readonly List<GameObject> toDestroy = new List<GameObject>();
         private static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
         private static float unsteppedTime;
-        internal static bool loading;
+        private static bool loading;
 
         public static IReadOnlyList<GameObject> Objects => objects;
         // Exceptions that the scripts threw; the engine logs them and goes on.
