@@ -49,7 +49,7 @@ public static class Commands
         catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException)
         {
         }
-        return "not understood: " + line + "\n" + Usage;
+        return "not understood: " + line + " (" + Usage + ")";
     }
 
     private static float Number(string word) => float.Parse(word, CultureInfo.InvariantCulture);
@@ -112,7 +112,7 @@ public static class Commands
             if (method != null)
             {
                 ParameterInfo[] parameters = method.GetParameters();
-                object[] arguments = parameters.Select(p => (object)Convert.ChangeType(value, p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
+                object[] arguments = parameters.Select(p => (object)Convert.ChangeType(value ?? throw new FormatException(), p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
                 try
                 {
                     method.Invoke(component, arguments);
