@@ -58,6 +58,14 @@ public static class GameScenes
     private static void Edge(string name, float x1, float y1, float x2, float y2) =>
         Add<EdgeCollider2D>(Make(name), "points", new[] { new Vector2(x1, y1), new Vector2(x2, y2) });
 
+    private static GameObject UiButton(string name, Sprite sprite)
+    {
+        GameObject button = Make(name);
+        Add<Button>(button);
+        Add<Image>(button, "sprite", sprite);
+        return button;
+    }
+
     private static Sprite Sprite(string name) => new Sprite { name = name };
     private static InputAction Key(string path) => new InputAction(binding: path);
 
@@ -147,23 +155,13 @@ public static class GameScenes
         }
 
         // The interface: buttons, achievement display, pause panel, mouse.
-        var up = Sprite("button_up");
-        foreach (string name in new[] { "GravityButton", "WaterButton" })
-        {
-            GameObject button = Make(name);
-            Add<Button>(button);
-            Image image = Add<Image>(button, "sprite", up);
-            if (name == "GravityButton")
-            {
-                Add<Gravity>(button, "gravityKey", Key("<Keyboard>/g"));
-                Add<GravityButtonSpriteChange>(button, "image", image, "Up", up, "Down", Sprite("button_down"));
-            }
-            else
-            {
-                Add<Temperature>(button, "temperatureKey", Key("<Keyboard>/t"));
-                Add<WaterButtonSpriteChange>(button, "image", image, "Up", up, "Down", Sprite("button_down"));
-            }
-        }
+        Sprite up = Sprite("button_up"), down = Sprite("button_down");
+        GameObject gravityButton = UiButton("GravityButton", up);
+        Add<Gravity>(gravityButton, "gravityKey", Key("<Keyboard>/g"));
+        Add<GravityButtonSpriteChange>(gravityButton, "image", gravityButton.GetComponent<Image>(), "Up", up, "Down", down);
+        GameObject waterButton = UiButton("WaterButton", up);
+        Add<Temperature>(waterButton, "temperatureKey", Key("<Keyboard>/t"));
+        Add<WaterButtonSpriteChange>(waterButton, "image", waterButton.GetComponent<Image>(), "Up", up, "Down", down);
         GameObject display = Make("Achievement");
         Add<TextMeshProUGUI>(Make("AchievementText", parent: display));
         Add<Image>(Make("AchievementImage", parent: display));
@@ -173,6 +171,7 @@ public static class GameScenes
         panel.SetActive(false);
         Add<Pause>(Make("PauseButton"), "pauseMenuUI", panel);
         Add<RestartScene>(Make("RestartButton"), "restartKey", Key("<Keyboard>/r"));
+        // The scene's drag speed: at the default 100 a fixed step would carry the crate past the pointer.
         Add<MouseInput>(Make("MouseInput"), "mouseDragPhysicsSpeed", 20f,
             "normalArrow", new Texture2D(32, 32) { name = "normal" },
             "clickableArrow", new Texture2D(32, 32) { name = "clickable" },
