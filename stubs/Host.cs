@@ -59,6 +59,9 @@ namespace UnityEngine
             }
         }
 
+        // The components of a kind on the active objects.
+        internal static List<T> Active<T>() => objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<T>()).ToList();
+
         private static List<MonoBehaviour> Behaviours(GameObject gameObject) => gameObject.components.OfType<MonoBehaviour>().ToList();
 
         // Sends a message to every behaviour that is active when its turn comes.
@@ -132,7 +135,7 @@ namespace UnityEngine
             {
                 loading = false;
             }
-            foreach (MonoBehaviour behaviour in objects.ToList().Where(o => o.activeInHierarchy).SelectMany(Behaviours))
+            foreach (MonoBehaviour behaviour in Active<MonoBehaviour>())
             {
                 Enable(behaviour);
             }

@@ -133,8 +133,6 @@ namespace UnityEngine
         public static Vector2 gravity = new Vector2(0, -9.81f);
         private static HashSet<(Collider2D, Collider2D, bool)> contacts = new HashSet<(Collider2D, Collider2D, bool)>();
 
-        private static List<T> Active<T>() => Host.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<T>()).ToList();
-
         // Triggers are not hit.
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask) =>
             Cast(origin, direction, distance, c => !c.isTrigger && (layerMask & 1 << c.gameObject.layer) != 0);
@@ -142,7 +140,7 @@ namespace UnityEngine
         internal static RaycastHit2D Cast(Vector2 origin, Vector2 direction, float distance, Func<Collider2D, bool> filter)
         {
             RaycastHit2D best = default;
-            foreach (Collider2D collider in Active<Collider2D>().Where(filter))
+            foreach (Collider2D collider in Host.Active<Collider2D>().Where(filter))
             {
                 if (collider.Cast(origin, direction, out float d, out Vector2 normal) && d <= distance && (best.collider == null || d < best.distance))
                 {
@@ -155,14 +153,14 @@ namespace UnityEngine
         // The ray goes into the screen: the last made collider under its point is hit, triggers included.
         public static RaycastHit2D GetRayIntersection(Ray ray)
         {
-            Collider2D collider = Active<Collider2D>().LastOrDefault(c => c.bounds.Contains(ray.origin));
+            Collider2D collider = Host.Active<Collider2D>().LastOrDefault(c => c.bounds.Contains(ray.origin));
             return new RaycastHit2D { collider = collider, point = ray.origin };
         }
 
         internal static void Step(float seconds)
         {
-            Active<Rigidbody2D>().ForEach(body => body.Move(seconds));
-            List<Collider2D> colliders = Active<Collider2D>();
+            Host.Active<Rigidbody2D>().ForEach(body => body.Move(seconds));
+            List<Collider2D> colliders = Host.Active<Collider2D>();
             var touching = new HashSet<(Collider2D, Collider2D, bool)>();
             var started = new List<(Collider2D, Collider2D, bool)>();
             for (int i = 0; i < colliders.Count; i++)
