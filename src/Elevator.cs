@@ -51,9 +51,8 @@ public class Elevator : MonoBehaviour
     private IEnumerator Translate(Vector3 direction)
     {
         DeactivateArrows();
-        // Runs only while strictly between the two markers, so a lift sitting exactly on one never
-        // moves.
-        while (this.transform.position.y < upPosition.transform.position.y && this.transform.position.y> downPosition.transform.position.y)
+        // Runs until the lift passes the marker it moves towards.
+        while ((direction.y > 0 && this.transform.position.y < upPosition.transform.position.y) || (direction.y < 0 && this.transform.position.y> downPosition.transform.position.y))
         {
             transform.position += direction * moveSpeed * Time.fixedDeltaTime;
             yield return waitForFixedUpdate;

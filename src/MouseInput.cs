@@ -120,12 +120,14 @@ public class MouseInput : MonoBehaviour
                 // Velocity is set towards the mouse point instead of moving the transform, so
                 // physics collisions still apply; at speed 100 a 0.05 gap gives velocity 5.
                 rb.velocity = dragToPos * mouseDragPhysicsSpeed;
-                // Without a rigidbody this loop never yields and would freeze the frame.
-                yield return waitForFixedUpdate; // waits next physics frame.
             }
+            yield return waitForFixedUpdate; // waits next physics frame.
         }
         clickedObject.layer = LayerMask.NameToLayer("Draggable");
         cursorIsDragging = false;
-        rb.velocity = new Vector2(0, 0);
+        if (rb != null)
+        {
+            rb.velocity = new Vector2(0, 0);
+        }
     }
 }

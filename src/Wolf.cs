@@ -216,7 +216,7 @@ public class Wolf : MonoBehaviour, IMoveable, IHurtable
         {
             SlowDown(slowValue);
             yield return new WaitForSeconds(0.8f);
-            if (!timmyIsDead) // Timmy may have died while wolf is slow because of the rock
+            if (!IsDead && !timmyIsDead) // Timmy, or the wolf, may have died while wolf is slow because of the rock
             {
                 MoveForward();
             }

@@ -116,6 +116,10 @@ public class JobTests : Play
         Run("drag Crate 28 1", "wait 1");
         Assert.Equal(28, Position("Crate").x, 0);
         Assert.Equal(0.5f, Position("Crate").y, 2);
+        // A draggable thing without a rigidbody stays put and the drag ends on release.
+        Find("HillTop").layer = LayerMask.NameToLayer("Draggable");
+        Assert.True(System.Threading.Tasks.Task.Run(() => Run("drag HillTop 31.5 3")).Wait(5000));
+        Assert.Equal(0.5f, Position("HillTop").y);
     }
 
     [Fact]
@@ -131,6 +135,10 @@ public class JobTests : Play
         Assert.True(Position("Elevator").y >= 5.2f);
         Assert.True(Position("Timmy").x > 48);
         Assert.Equal(5, Position("Timmy").y, 1);
+        // From the top marker it goes back down.
+        Place("Timmy", 47.2f, 5);
+        Run("wait 0.1", "click arrowDown", "wait 6");
+        Assert.True(Position("Elevator").y <= 0);
     }
 
     [Fact]

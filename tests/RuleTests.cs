@@ -123,5 +123,15 @@ public class RuleTests : Play
         Run("wait 1");
         Assert.Equal(41, X("Wolf"));
         Assert.DoesNotContain(Host.Objects, o => o.name == "Crate");
+        // A wolf that drowns while slowed stays dead.
+        StartLevel(60, 5);
+        Place("Wolf", 37, 0.5f);
+        Get<Wolf>("Wolf").MoveForward();
+        Place("Crate", 38.6f, 0.5f);
+        Run("wait 0.5");
+        Assert.True(Get<Wolf>("Wolf").IsDead);
+        x = X("Wolf");
+        Run("wait 1");
+        Assert.Equal(x, X("Wolf"));
     }
 }

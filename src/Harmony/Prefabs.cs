@@ -79,7 +79,7 @@ namespace Harmony
         //Información que queremos que sea accesible sin necesidad de depender de esta clase
         private static Prefabs instance;
         /// <summary>
-        /// Every property reads through instance. Before any Prefabs has been constructed, each one
+        /// Every property reads through instance. Before any Prefabs has woken, each one
         /// throws NullReferenceException.
         /// </summary>
         public static GameObject Anvil => instance.AnvilPrefab;
@@ -206,12 +206,11 @@ namespace Harmony
     
     	public static GameObject Floor => instance.FloorPrefab;
         /// <summary>
-        /// The last constructed Prefabs becomes the instance. Unity may construct MonoBehaviours
-        /// more than once, including during serialization and in the editor, so this reference need
-        /// not be the scene's live component. A second Prefabs in a scene silently replaces the
-        /// first.
+        /// The last Prefabs to wake becomes the instance, so it is the scene's live component and not
+        /// a copy that Unity constructs during serialization or in the editor. A second Prefabs in
+        /// a scene silently replaces the first.
         /// </summary>
-        public Prefabs()
+        private void Awake()
         {
             instance = this;
         }
