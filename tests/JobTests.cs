@@ -9,7 +9,6 @@ using Xunit;
 public class JobTests : Play
 {
     private static string Scene => SceneManager.GetActiveScene().name;
-    private static Vector3 Position(string name) => Find(name).transform.position;
 
     [Fact]
     public void MainMenuResetsSoundOpensSettingsStartsTheLevelAndQuits()

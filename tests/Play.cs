@@ -26,6 +26,7 @@ public abstract class Play : IDisposable
     protected static GameObject Find(string name) => Host.Objects.First(o => o.name == name);
     protected static T Get<T>(string name) => Find(name).GetComponent<T>();
     protected static Timmy Timmy => Get<Timmy>("Timmy");
+    protected static Vector3 Position(string name) => Find(name).transform.position;
 
     protected static void Place(string name, float x, float y) => Find(name).transform.position = new Vector3(x, y);
 

@@ -5,7 +5,6 @@ using Xunit;
 // The rules, branches and error paths that the jobs rest on.
 public class RuleTests : Play
 {
-    private static float X(string name) => Find(name).transform.position.x;
     private static bool Shown(string name) => Find(name).activeSelf;
 
     [Fact]
@@ -74,9 +73,9 @@ public class RuleTests : Play
         Place("Wolf", 2, 0.5f);
         Get<Wolf>("Wolf").MoveForward();
         Run("wait 0.5");
-        float x = X("Wolf");
+        float x = Position("Wolf").x;
         Run("wait 1");
-        Assert.Equal(x, X("Wolf"));
+        Assert.Equal(x, Position("Wolf").x);
         Assert.False(Get<SpriteRenderer>("Wolf").enabled);
         Assert.False(Timmy.IsInBushes);
     }
@@ -91,16 +90,16 @@ public class RuleTests : Play
         bridge.AddComponent<Rigidbody2D>().gravityScale = 0;
         bridge.transform.position = new Vector3(26.6f, 0.5f);
         Run("wait 0.4");
-        Assert.Equal(25 + 7.65f * 0.4f, X("Wolf"), 1);
+        Assert.Equal(25 + 7.65f * 0.4f, Position("Wolf").x, 1);
         Assert.True(bridge);
-        Place("Crate", X("Wolf") + 1.6f, 0.5f);
-        float x = X("Wolf");
+        Place("Crate", Position("Wolf").x + 1.6f, 0.5f);
+        float x = Position("Wolf").x;
         Run("wait 0.4");
-        Assert.True(Find("Wolf").transform.position.x - x < 7.65f * 0.4f - 0.5f);
+        Assert.True(Position("Wolf").x - x < 7.65f * 0.4f - 0.5f);
         Assert.DoesNotContain(Host.Objects, o => o.name == "Crate");
-        x = X("Wolf");
+        x = Position("Wolf").x;
         Run("wait 0.4", "wait 0.4");
-        Assert.Equal(x + 7.65f * 0.8f, X("Wolf"), 0);
+        Assert.Equal(x + 7.65f * 0.8f, Position("Wolf").x, 0);
     }
 
     [Fact]
@@ -111,17 +110,17 @@ public class RuleTests : Play
         Place("Timmy", 28, 1);
         Run("wait 0.5");
         Assert.True(Timmy.IsDead);
-        float x = X("Wolf");
+        float x = Position("Wolf").x;
         Place("Crate", x + 1.4f, 0.5f);
         Run("wait 1");
-        Assert.Equal(x, X("Wolf"));
+        Assert.Equal(x, Position("Wolf").x);
         StartLevel(60, 5);
         Place("Wolf", 41, 0.5f);
         Run("wait 0.1");
         Assert.True(Get<Wolf>("Wolf").IsDead);
         Place("Crate", 42.4f, 0.5f);
         Run("wait 1");
-        Assert.Equal(41, X("Wolf"));
+        Assert.Equal(41, Position("Wolf").x);
         Assert.DoesNotContain(Host.Objects, o => o.name == "Crate");
         // A wolf that drowns while slowed stays dead.
         StartLevel(60, 5);
@@ -130,8 +129,8 @@ public class RuleTests : Play
         Place("Crate", 38.6f, 0.5f);
         Run("wait 0.5");
         Assert.True(Get<Wolf>("Wolf").IsDead);
-        x = X("Wolf");
+        x = Position("Wolf").x;
         Run("wait 1");
-        Assert.Equal(x, X("Wolf"));
+        Assert.Equal(x, Position("Wolf").x);
     }
 }
