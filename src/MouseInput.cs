@@ -58,8 +58,8 @@ public class MouseInput : MonoBehaviour
 
     void UpdateCursor()
     {
-       Vector3 mouseInWorld = Mouse.current.position.ReadValue();
-       RaycastHit2D hit = Physics2D.GetRayIntersection(mainCamera.ScreenPointToRay(mouseInWorld));
+       Vector3 mouseOnScreen = Mouse.current.position.ReadValue();
+       RaycastHit2D hit = Physics2D.GetRayIntersection(mainCamera.ScreenPointToRay(mouseOnScreen));
 
         //When the mouse hovers over a draggable object
         if (hit.collider != null && hit.collider.gameObject.layer == LayerMask.NameToLayer("Draggable"))
@@ -80,8 +80,8 @@ public class MouseInput : MonoBehaviour
     {
         if(!gameIsPaused)
         {
-            Vector3 mouseInWorld = Mouse.current.position.ReadValue();
-            RaycastHit2D hit = Physics2D.GetRayIntersection(mainCamera.ScreenPointToRay(mouseInWorld));
+            Vector3 mouseOnScreen = Mouse.current.position.ReadValue();
+            RaycastHit2D hit = Physics2D.GetRayIntersection(mainCamera.ScreenPointToRay(mouseOnScreen));
             //If clicked on something draggable move the object.
             if (hit.collider != null && hit.collider.gameObject.layer == LayerMask.NameToLayer("Draggable"))
             {
@@ -112,8 +112,8 @@ public class MouseInput : MonoBehaviour
         // as the wolf colliding with it.
         while (mouseClick.ReadValue<float>() != 0 && clickedObject.layer == LayerMask.NameToLayer("Dragged")) //update while mouse is still pressed
         {
-            Vector3 mouseInWorld = Mouse.current.position.ReadValue();
-            Ray ray = mainCamera.ScreenPointToRay(mouseInWorld);
+            Vector3 mouseOnScreen = Mouse.current.position.ReadValue();
+            Ray ray = mainCamera.ScreenPointToRay(mouseOnScreen);
             if (rb != null)
             {
                 var dragToPos = ray.GetPoint(initialDistance) - clickedObject.transform.position;
