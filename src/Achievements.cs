@@ -13,7 +13,7 @@ public class Achievements : MonoBehaviour
     GameObject achievementDisplay;
     GameObject text;
     Image image;
-    Sprite oneLiveSprite;
+    Sprite oneLifeSprite;
     Sprite gemSprite;
     
     const string GemSpriteFile = "skill_icons19";
@@ -37,7 +37,7 @@ public class Achievements : MonoBehaviour
     {
         // Subscription happens in Start, so deaths before this point are not counted.
         Finder.TimmyDeathEventChannel.OnDeath += TimmyDied;
-        oneLiveSprite = Resources.Load<Sprite>(OneLifeSpriteFile);
+        oneLifeSprite = Resources.Load<Sprite>(OneLifeSpriteFile);
         gemSprite = Resources.Load<Sprite>(GemSpriteFile);
         image = GameObject.Find("AchievementImage").GetComponent<Image>();
         achievementDisplay = GameObject.Find("Achievement");
@@ -63,7 +63,7 @@ public class Achievements : MonoBehaviour
     {
         if (!timmyHasDied)
         {
-            ShowAchievement(oneLiveSprite, OneLifeAchievementText);
+            ShowAchievement(oneLifeSprite, OneLifeAchievementText);
         }
         // Reset so the next level starts with a clean record.
         timmyHasDied = false; 
