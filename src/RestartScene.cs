@@ -8,19 +8,19 @@ public class RestartScene : MonoBehaviour
     private void OnEnable()
     {
         restartKey.Enable();
-        restartKey.performed += RestartButtonIsClicked;
+        restartKey.performed += RestartKeyPressed;
     }
 
     private void OnDisable()
     {
-        restartKey.performed -= RestartButtonIsClicked;
+        restartKey.performed -= RestartKeyPressed;
         restartKey.Disable();
     }
 
     /// <summary>
     /// The key and a UI button share the same restart path.
     /// </summary>
-    private void RestartButtonIsClicked(InputAction.CallbackContext context)
+    private void RestartKeyPressed(InputAction.CallbackContext context)
     {
         RestartTheScene();
     }
