@@ -14,10 +14,10 @@ public class SettingsMenu : MonoBehaviour
     {
         // Refresh rate is dropped so Distinct merges modes that differ only in rate.
         resolutions = Screen.resolutions
-            .Select(Resolution => new Resolution
+            .Select(resolution => new Resolution
             {
-                width = Resolution.width,
-                height = Resolution.height
+                width = resolution.width,
+                height = resolution.height
             })
             .Distinct()
             .ToArray();
