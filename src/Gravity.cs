@@ -54,7 +54,7 @@ public class Gravity : MonoBehaviour
             }
             else if (!isUp)
             {
-                Physics2D.gravity = new Vector3(0, -10, 0); // Change the gravity to down
+                Physics2D.gravity = initialGravity; // Change the gravity to down
                 timmy.SetGravityMovement(false);
             }
             // The button sprite only changes when gravity actually changed.
