@@ -50,7 +50,6 @@ public class Wolf : MonoBehaviour, IMoveable, IHurtable
     // </summary>
     public bool CheckGround()
     {
-        Vector2 down = Vector2.down;
         var bounds = GetComponent<CapsuleCollider2D>().bounds;
         float distance = 0.2f;
 
@@ -59,7 +58,7 @@ public class Wolf : MonoBehaviour, IMoveable, IHurtable
         Vector2 origin = new Vector2(bounds.center.x + 0.5f, bounds.center.y);
         var mask = Layers.Water;
         // Water is excluded from the ray so the wolf does not treat it as ground.
-        var cast = Physics2D.Raycast(origin, down, bounds.extents.y + distance, ~mask);
+        var cast = Physics2D.Raycast(origin, Vector2.down, bounds.extents.y + distance, ~mask);
         CheckSlope(Vector2.Angle(cast.normal, Vector2.right));
         return cast.collider != null;
     }
